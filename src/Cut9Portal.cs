@@ -1,0 +1,19 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Cut9Portal : MonoBehaviour
+{
+	public virtual void OnTriggerEnter(Collider collider)
+	{
+		// Only a "Player"-tagged collider plays the cutscene; this portal saves no unlock flag.
+		if (collider.gameObject.tag == "Player")
+			Application.LoadLevel("Cut9");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

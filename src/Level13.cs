@@ -1,0 +1,22 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Level13 : MonoBehaviour
+{
+	public virtual void OnTriggerEnter(Collider collider)
+	{
+		if (collider.gameObject.tag == "Player")
+		{
+			// Set before loading so the menu sees level 14 as open on its first frame.
+			PlayerPrefs.SetInt("unlockedLevel14", 1);
+			Application.LoadLevel("LevelSelectionMenu");
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Level17 : MonoBehaviour
+{
+	public virtual void OnTriggerEnter(Collider collider)
+	{
+		if (collider.gameObject.tag == "Player")
+		{
+			// Set before loading so the menu sees level 18 as open on its first frame.
+			PlayerPrefs.SetInt("unlockedLevel18", 1);
+			Application.LoadLevel("LevelSelectionMenu");
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

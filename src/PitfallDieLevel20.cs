@@ -1,0 +1,19 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class PitfallDieLevel20 : MonoBehaviour
+{
+	public virtual void OnTriggerEnter(Collider collider)
+	{
+		// Falling in changes no saved progress; only the fall scene is loaded.
+		if (collider.gameObject.tag == "Player")
+			Application.LoadLevel("PitFallCut20");
+	}
+
+	public virtual void Main()
+	{
+	}
+}
