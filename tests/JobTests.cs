@@ -92,18 +92,20 @@ public class JobTests
 		Assert.True(Application.quitting);
 	}
 
-	[Fact]
-	public void LevelSelection_UnlockedButtonsLoadTheirLevels()
+	[Theory]
+	[InlineData(typeof(LevelSelection), "Level")]
+	[InlineData(typeof(HighScoreLevelSelection), "HLevel")]
+	public void LevelGrid_UnlockedButtonsLoadTheirLevels(Type script, string level)
 	{
-		var menu = Host<LevelSelection>();
+		var menu = Host(script);
 		for (int n = 2; n <= 20; n++)
 			PlayerPrefs.SetInt("unlockedLevel" + n, 1);
 		for (int i = 0; i < 20; i++)
 		{
-			Gui(menu.OnGUI, 480 + 100 * (i % 5), 150 + 100 * (i / 5));
-			Assert.Equal("Level" + (i + 1), Application.levelToLoad);
+			Gui(() => menu.OnGUI(), 480 + 100 * (i % 5), 150 + 100 * (i / 5));
+			Assert.Equal(level + (i + 1), Application.levelToLoad);
 		}
-		Gui(menu.OnGUI, 690, 50);
+		Gui(() => menu.OnGUI(), 700, 20);
 		Assert.Equal("MainMenu", Application.levelToLoad);
 	}
 
@@ -121,19 +123,6 @@ public class JobTests
 		Gui(menu.OnGUI, 580, 250);
 		Assert.Equal(3, GUI.drawn.Count);
 		Assert.Null(Application.levelToLoad);
-	}
-
-	[Fact]
-	public void HighScoreLevelSelection_ButtonsLoadTheHighScoreLevels()
-	{
-		var menu = Host<HighScoreLevelSelection>();
-		for (int i = 0; i < 20; i++)
-		{
-			Gui(menu.OnGUI, 480 + 100 * (i % 5), 150 + 100 * (i / 5));
-			Assert.Equal("HLevel" + (i + 1), Application.levelToLoad);
-		}
-		Gui(menu.OnGUI, 700, 20);
-		Assert.Equal("MainMenu", Application.levelToLoad);
 	}
 
 	[Fact]
