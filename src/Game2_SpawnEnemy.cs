@@ -28,6 +28,11 @@ public class Game2_SpawnEnemy : MonoBehaviour
 	}
 	public virtual void InstantiateEnemy()
 	{
+		// With no spawn point more than 15 units from the player, nothing spawns this time.
+		if (!Array.Exists(spawnPosition, point => Vector3.Distance(point.position, player.transform.position) > 15))
+		{
+			return;
+		}
 		var randomIndex = UnityEngine.Random.Range(0, spawnPosition.Length);
 		// Spawn points within 15 units of the player are rejected and another point is drawn.
 		if (Vector3.Distance(spawnPosition[randomIndex].position, player.transform.position) <= 15)

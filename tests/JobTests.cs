@@ -242,6 +242,10 @@ public class JobTests
 			Assert.Equal(far.position, enemy.transform.position);
 			UnityEngine.Object.Destroy(enemy);
 		}
+		spawner.spawnPosition = new[] { near };
+		for (int i = 0; i < 4; i++)
+			spawner.Update();
+		Assert.Null(GameObject.Find("Snowman(Clone)"));
 	}
 
 	[Fact]
