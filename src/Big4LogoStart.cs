@@ -29,8 +29,6 @@ public class Big4LogoStart : MonoBehaviour
 		scale.y = Screen.height / originalHeight;
 		scale.z = 1;
 
-		//cache matrix
-		Matrix4x4 svMat = GUI.matrix;
 		//scale whole gui
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 

@@ -23,8 +23,6 @@ public class MainMenuImage : MonoBehaviour
 		scale.y = Screen.height / originalHeight;
 		scale.z = 1;
 
-		//cache matrix
-		Matrix4x4 svMat = GUI.matrix;
 		//scale whole gui
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 
