@@ -18,7 +18,7 @@ public class Game2_SpawnEnemy : MonoBehaviour
 		// Counts up to spawnTime seconds, then spawns one enemy and restarts the count from zero.
 		if (tmpSpawnTime <= spawnTime)
 		{
-			tmpSpawnTime += 1 * Time.deltaTime;
+			tmpSpawnTime += Time.deltaTime;
 		}
 		else
 		{
